@@ -27,7 +27,7 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                string[] arrs = Session.Config.FilterUrls.Split(Module1.SERT("▖", 1280976362),
+                string[] arrs = Session.Config.FilterUrls.Split(new[] { Module1.SERT("▖", 1280976362) },
                            StringSplitOptions.None);
                 Browser.InitFilterUrl(arrs,
                     CoreWebView2WebResourceContext.All);

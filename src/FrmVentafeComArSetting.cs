@@ -189,7 +189,7 @@ namespace Obsalin
                     var phoneFormat = StringHelper.GetBetween(PhoneFormat.Text, "Ψ".SERT(1383203712), "훠".SERT(160290505));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var items = FilterPhoneInitial.Text.Split("\uF133".SERT(540274952), StringSplitOptions.None);
+                        var items = FilterPhoneInitial.Text.Split(new[] { "\uF133".SERT(540274952) }, StringSplitOptions.None);
                         List<string> newFormat = new List<string>();
                         foreach (var item in items)
                         {

@@ -23,4 +23,12 @@ namespace Obsalin
         public ZooplaCoUkShowroomAddress showroom_address { get; set; }
         public string verification_status { get; set; }
     }
+
+    public class ZooplaCoUkUserImages
+    {
+    }
+
+    public class ZooplaCoUkShowroomAddress
+    {
+    }
 }

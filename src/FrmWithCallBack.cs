@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Obsalin.Infra
+{
+    public class FrmWithCallBack : Form
+    {
+    }
+}
