@@ -9,10 +9,10 @@ namespace Obsalin
         /// <summary>The text between the first start and the next end; "" when either is missing.</summary>
         public static string GetBetween(string text, string start, string end)
         {
-            int from = text.IndexOf(start);
+            int from = text.IndexOf(start, StringComparison.Ordinal);
             if (from < 0) return "";
             from += start.Length;
-            int to = text.IndexOf(end, from);
+            int to = text.IndexOf(end, from, StringComparison.Ordinal);
             return to < 0 ? "" : text.Substring(from, to - from);
         }
 
