@@ -64,7 +64,7 @@ public partial class FrmVentafeComAr : FrmWithCallBack
     /// <summary>Writes the session to Program.SessionFile; stampUpdate first sets LastUpdate to now.</summary>
     private void SaveSession(bool stampUpdate)
     {
-        if (stampUpdate) Session.LastUpdate = DateTime.Now;
+        if (stampUpdate) Session.LastUpdate = DateTime.UtcNow;
         File.WriteAllText(Program.SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented));
     }
 
