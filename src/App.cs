@@ -22,7 +22,7 @@ namespace Obsalin
 
         public string Start = "Start", Stop = "Stop", Options = "Options", Filters = "Filters", Login = "Login",
             Username = "Username", Password = "Password", IsSaveOnlyHasPhone = "Save only users with a phone",
-            Interval = "Interval", GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
+            Interval = "Interval", GetList = "Get list", GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
             FilterBlockedUrls = "Blocked URLs", ResetDefault = "Reset to default", PhoneInitial = "Phone initial";
     }
 }
