@@ -51,7 +51,7 @@ namespace Obsalin
             Tab1 = new UITabControl { Dock = DockStyle.Fill };
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             Controls.AddRange(new Control[] { Tab1, BtnReset });
-            Load += FrmZooplaCoUkSetting_Load;
+            Load += FrmVentafeComArSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -99,7 +99,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmZooplaCoUkSetting_Load(object sender, EventArgs e)
+        private void FrmVentafeComArSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Config);
             SdhInit = true;
