@@ -24,17 +24,17 @@ namespace Obsalin
             LblInterval = new UILabel { Location = new Point(10, 240), AutoSize = true };
             LblIntervalList = new UILabel { Location = new Point(10, 268), AutoSize = true };
             IntervalListMin = new UITextBox { Location = new Point(150, 265), Width = 50 };
-            uiLabel11 = new UILabel { Location = new Point(205, 268), AutoSize = true, Text = "-" };
+            LblDash1 = new UILabel { Location = new Point(205, 268), AutoSize = true, Text = "-" };
             IntervalListMax = new UITextBox { Location = new Point(220, 265), Width = 50 };
             LblSecond1 = new UILabel { Location = new Point(275, 268), AutoSize = true };
             LblIntervalNextPage = new UILabel { Location = new Point(10, 298), AutoSize = true };
             IntervalNextPageMin = new UITextBox { Location = new Point(150, 295), Width = 50 };
-            uiLabel7 = new UILabel { Location = new Point(205, 298), AutoSize = true, Text = "-" };
+            LblDash2 = new UILabel { Location = new Point(205, 298), AutoSize = true, Text = "-" };
             IntervalNextPageMax = new UITextBox { Location = new Point(220, 295), Width = 50 };
             LblSecond2 = new UILabel { Location = new Point(275, 298), AutoSize = true };
             LblIntervalDetail = new UILabel { Location = new Point(10, 328), AutoSize = true };
             IntervalDetailMin = new UITextBox { Location = new Point(150, 325), Width = 50 };
-            uiLabel1 = new UILabel { Location = new Point(205, 328), AutoSize = true, Text = "-" };
+            LblDash3 = new UILabel { Location = new Point(205, 328), AutoSize = true, Text = "-" };
             IntervalDetailMax = new UITextBox { Location = new Point(220, 325), Width = 50 };
             LblSecond3 = new UILabel { Location = new Point(275, 328), AutoSize = true };
             LblFilterUrls = new UILabel { Location = new Point(10, 10), AutoSize = true };
@@ -43,8 +43,8 @@ namespace Obsalin
             TabOptions = new TabPage();
             TabOptions.Controls.AddRange(new Control[] { LblLogin, LblUsername, Username, LblPassword, Password, LblOptions,
                 LblPhoneFormat, PhoneFormat, LblFilterPhoneInitial, FilterPhoneInitial, FilterPhoneInitialInfo, IsSaveOnlyHasPhone,
-                LblInterval, LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1, LblIntervalNextPage,
-                IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2, LblIntervalDetail, IntervalDetailMin, uiLabel1,
+                LblInterval, LblIntervalList, IntervalListMin, LblDash1, IntervalListMax, LblSecond1, LblIntervalNextPage,
+                IntervalNextPageMin, LblDash2, IntervalNextPageMax, LblSecond2, LblIntervalDetail, IntervalDetailMin, LblDash3,
                 IntervalDetailMax, LblSecond3 });
             TabFilters = new TabPage();
             TabFilters.Controls.AddRange(new Control[] { LblFilterUrls, FilterUrls });

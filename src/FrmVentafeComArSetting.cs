@@ -31,11 +31,11 @@ namespace Obsalin
 
         private UILabel LblIntervalList;
 
-        private UILabel uiLabel11;
+        private UILabel LblDash1;
 
         private UITextBox IntervalListMax;
 
-        private UILabel uiLabel7;
+        private UILabel LblDash2;
 
         private UITextBox IntervalNextPageMax;
 
@@ -45,7 +45,7 @@ namespace Obsalin
 
         private UILabel LblIntervalNextPage;
 
-        private UILabel uiLabel1;
+        private UILabel LblDash3;
 
         private UITextBox IntervalDetailMax;
 
