@@ -27,9 +27,9 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                string[] arrs = Session.Config.FilterUrls.Split(new[] { Module1.SERT("▖", 1280976362) },
+                string[] urls = Session.Config.FilterUrls.Split(new[] { Module1.SERT("▖", 1280976362) },
                            StringSplitOptions.None);
-                Browser.InitFilterUrl(arrs,
+                Browser.InitFilterUrl(urls,
                     CoreWebView2WebResourceContext.All);
             }
         }
