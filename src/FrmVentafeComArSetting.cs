@@ -109,8 +109,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -177,9 +176,7 @@ namespace Obsalin
         
         public void SetFilterPhoneInitial()
         {
-            string ip = "";
-
-            ip = "뿟".SERT(637551373);
+            string info = "뿟".SERT(637551373);
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("순".SERT(1538966075), "");
@@ -195,7 +192,7 @@ namespace Obsalin
                         {
                             newFormat.Add(phoneFormat + item + "뒴뒴".SERT(390051020));
                         }
-                        ip = string.Join("无旬".SERT(556099020), newFormat);
+                        info = string.Join("无旬".SERT(556099020), newFormat);
                     }
                 }
             }
@@ -204,7 +201,7 @@ namespace Obsalin
                 App.Debug("".SERT(1873034918) + ex.Message, "橷橀橀橝橀".SERT(1889626674));
             }
 
-            FilterPhoneInitialInfo.Text = ip + "䫭䫣".SERT(404507331) + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "䫭䫣".SERT(404507331) + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
